@@ -1,7 +1,7 @@
 using System;
 
 namespace N_SolarRadiation {
-    class NSRworks {
+    public class NSRworks {
         private double _tempmx;
         private double _tempmn;
         private double _tempmnn;
