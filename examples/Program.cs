@@ -1,7 +1,10 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using Oatc.OpenMI.Sdk.Backbone;
+using Oatc.OpenMI.Sdk.Wrapper;
+using OpenMI.Standard;
 
 namespace Examples
 {
@@ -27,10 +30,36 @@ namespace Examples
                     foreach (Element element in elementSet.Elements)
                         Console.WriteLine(element.ID + ": " + string.Join(" ", element.Vertices.Select(v => FormattableString.Invariant($"({v.x} {v.y})"))));
                     return 0;
+                case "et":
+                    RunEvapotranspiration(args[1], args.Skip(2).Select(a => a.Split('=')).Select(a => (IArgument)new Argument(a[0], a[1])).ToArray());
+                    return 0;
                 default:
-                    Console.Error.WriteLine("usage: Examples netradiation Name=value ... | elements <file.shp>");
+                    Console.Error.WriteLine("usage: Examples netradiation Name=value ... | elements <file.shp> | et <inputs.csv> kc=.. Elev=.. RVC=..");
                     return 2;
             }
+        }
+
+        /// <summary>
+        /// The host's part of an OpenMI run: creates the component from its class name, initialises
+        /// it, and for each CSV row (one a day; a quantity named n times in the header gives n
+        /// elements) sets the inputs, runs a time step and prints the output values.
+        /// </summary>
+        static void RunEvapotranspiration(string csvPath, IArgument[] arguments)
+        {
+            var component = (LinkableEngine)Activator.CreateInstance(Type.GetType("eT_LC.et_linkableComponent, Evptrnsprtion", true));
+            component.Initialize(arguments);
+            string[] lines = File.ReadAllLines(csvPath).Where(l => l.Trim() != "").ToArray();
+            string[] header = lines[0].Split(',').Select(h => h.Trim()).ToArray();
+            for (int day = 1; day < lines.Length; day++)
+            {
+                double[] row = lines[day].Split(',').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+                foreach (string quantity in header.Distinct())
+                    component.SetValues(quantity, "elements", new ScalarSet(header.Select((h, i) => (h, i)).Where(c => c.h == quantity).Select(c => row[c.i]).ToArray()));
+                component.PerformTimeStep();
+                IScalarSet output = component.GetValues("PotentialET", "elements");
+                Console.WriteLine($"day {day}: " + string.Join(" ", Enumerable.Range(0, output.Count).Select(i => output.GetScalar(i).ToString(CultureInfo.InvariantCulture))));
+            }
+            component.Finish();
         }
     }
 }
