@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DotSpatial.Controls;
 using DotSpatial.Data;
 
-namespace GeostatisticalTool.Classes
+namespace MapWinPlugin
 {
     /// <summary>
     /// Fills the Predicted, Error and StdError columns of each feature's data row from an

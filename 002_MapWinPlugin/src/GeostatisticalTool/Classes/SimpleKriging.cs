@@ -7,7 +7,7 @@ using DotSpatial.Projections;
 using DotSpatial.Topology;
 using Statistics;
 
-namespace GeostatisticalTool.Classes
+namespace MapWinPlugin
 {
     /// <remarks>Clase creada para calcular el valor interpolado por medio del metodo
      /// SimpleKriging dependiendo del modelo Krigin que se le proporcione</remarks>
@@ -48,6 +48,7 @@ namespace GeostatisticalTool.Classes
             vlineal.C0 = 0.0;
             vlineal.C1 = 1.0;
             vlineal.Range = 1.0;
+            mmodel = vlineal;
             CalculateDistances();
         }
 

@@ -1,0 +1,55 @@
+// Stand-in for DotSpatial.Symbology: the layer types that a map holds, each around its data set.
+using DotSpatial.Data;
+
+namespace DotSpatial.Symbology
+{
+    public interface ILayer
+    {
+        string LegendText { get; set; }
+    }
+
+    public class MapFeatureLayer : ILayer
+    {
+        public MapFeatureLayer(IFeatureSet dataSet)
+        {
+            DataSet = dataSet;
+            LegendText = dataSet.Name;
+        }
+
+        public IFeatureSet DataSet { get; }
+        public string LegendText { get; set; }
+    }
+
+    public class MapPointLayer : MapFeatureLayer
+    {
+        public MapPointLayer(IFeatureSet dataSet) : base(dataSet)
+        {
+        }
+    }
+
+    public class MapLineLayer : MapFeatureLayer
+    {
+        public MapLineLayer(IFeatureSet dataSet) : base(dataSet)
+        {
+        }
+    }
+
+    public class MapPolygonLayer : MapFeatureLayer
+    {
+        public MapPolygonLayer(IFeatureSet dataSet) : base(dataSet)
+        {
+        }
+    }
+
+    public class MapRasterLayer : ILayer
+    {
+        public MapRasterLayer(IRaster dataSet)
+        {
+            DataSet = dataSet;
+            LegendText = System.IO.Path.GetFileNameWithoutExtension(dataSet.Filename);
+        }
+
+        public IRaster DataSet { get; }
+        public string LegendText { get; set; }
+    }
+}
