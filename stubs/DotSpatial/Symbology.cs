@@ -1,4 +1,5 @@
 // Stand-in for DotSpatial.Symbology: the layer types that a map holds, each around its data set.
+using System.Linq;
 using DotSpatial.Data;
 
 namespace DotSpatial.Symbology
@@ -41,15 +42,21 @@ namespace DotSpatial.Symbology
         }
     }
 
+    /// <summary>A raster drawn with its cells shaded from Minimum (blue) to Maximum (red).</summary>
     public class MapRasterLayer : ILayer
     {
         public MapRasterLayer(IRaster dataSet)
         {
             DataSet = dataSet;
             LegendText = System.IO.Path.GetFileNameWithoutExtension(dataSet.Filename);
+            var cells = dataSet.Value.Cast<double>().Where(v => !double.IsNaN(v) && v != dataSet.NoDataValue).DefaultIfEmpty(0).ToList();
+            Minimum = cells.Min();
+            Maximum = cells.Max();
         }
 
         public IRaster DataSet { get; }
         public string LegendText { get; set; }
+        public double Minimum { get; set; }
+        public double Maximum { get; set; }
     }
 }
