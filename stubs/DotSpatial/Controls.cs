@@ -1,10 +1,13 @@
-// Stand-in for DotSpatial.Controls: a map control that draws its layers plainly (raster cells
+// Stand-in for DotSpatial.Controls: the application manager that a host hands to its extensions,
+// the extension base, and a map control that draws its layers plainly (raster cells
 // shaded, points, lines and polygon outlines) and turns a pixel into map coordinates.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DotSpatial.Controls.Header;
 using DotSpatial.Data;
 using DotSpatial.Projections;
 using DotSpatial.Symbology;
@@ -12,6 +15,37 @@ using DotSpatial.Topology;
 
 namespace DotSpatial.Controls
 {
+    public enum ShowExtensionsDialog { Default }
+
+    public class AppManager
+    {
+        public object CompositionContainer { get; set; }
+        public List<string> Directories { get; set; }
+        public object DockManager { get; set; }
+        public IHeaderControl HeaderControl { get; set; }
+        public object Legend { get; set; }
+        public IMap Map { get; set; }
+        public object ProgressHandler { get; set; }
+        public ShowExtensionsDialog ShowExtensionsDialog { get; set; }
+    }
+
+    /// <summary>A plug-in that a host activates with its AppManager.</summary>
+    public abstract class Extension
+    {
+        public AppManager App { get; set; }
+        public bool IsActive { get; private set; }
+
+        public virtual void Activate()
+        {
+            IsActive = true;
+        }
+
+        public virtual void Deactivate()
+        {
+            IsActive = false;
+        }
+    }
+
     public interface IMap
     {
         MapLayerCollection Layers { get; }

@@ -510,12 +510,12 @@ namespace KrigingPlugin.Forms {
             if (MapWinPlugin.Validator.IsDouble(uxOutputRaster1.Pixel) && uxOutputRaster1.Path != "") {
                 foreach (int index in uxTypeOfOutput2.SelectedIndices) {
                     if (index == 0) {
-                        DotSpatial.Data.IRaster surface = dataK.Surface(ext, Convert.ToDouble(uxOutputRaster1.Pixel), env.Data.Projection, -32768.0, uxOutputRaster1.Path + uxOutputRaster1.Name + ".bgd");
+                        DotSpatial.Data.IRaster surface = dataK.Surface(ext, Convert.ToDouble(uxOutputRaster1.Pixel), env.Data.Projection, -32768.0, uxOutputRaster1.Path + uxOutputRaster1.NameOutput + ".bgd");
                         map.Layers.Add(surface);
                     }
 
                     if (index == 1) {
-                        DotSpatial.Data.IRaster surface = dataK.SurfaceError(ext, Convert.ToDouble(uxOutputRaster1.Pixel), env.Data.Projection, -32768.0, uxOutputRaster1.Path + uxOutputRaster1.Name + "_error.bgd");
+                        DotSpatial.Data.IRaster surface = dataK.SurfaceError(ext, Convert.ToDouble(uxOutputRaster1.Pixel), env.Data.Projection, -32768.0, uxOutputRaster1.Path + uxOutputRaster1.NameOutput + "_error.bgd");
                         map.Layers.Add(surface);
 
                     }
