@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using DotSpatial.Controls;
+using DotSpatial.Controls.Header;
+using DotSpatial.Data;
 using Oatc.OpenMI.Sdk.Backbone;
 using Oatc.OpenMI.Sdk.Wrapper;
 using OpenMI.Standard;
@@ -30,13 +35,40 @@ namespace Examples
                     foreach (Element element in elementSet.Elements)
                         Console.WriteLine(element.ID + ": " + string.Join(" ", element.Vertices.Select(v => FormattableString.Invariant($"({v.x} {v.y})"))));
                     return 0;
+                case "map":
+                    Application.Run(MainWindow(args.Skip(1)));
+                    return 0;
                 case "et":
                     RunEvapotranspiration(args[1], args.Skip(2).Select(a => a.Split('=')).Select(a => (IArgument)new Argument(a[0], a[1])).ToArray());
                     return 0;
                 default:
-                    Console.Error.WriteLine("usage: Examples netradiation Name=value ... | elements <file.shp> | et <inputs.csv> kc=.. Elev=.. RVC=..");
+                    Console.Error.WriteLine("usage: Examples netradiation Name=value ... | elements <file.shp> | et <inputs.csv> kc=.. Elev=.. RVC=.. | map <file.shp> ...");
                     return 2;
             }
+        }
+
+        /// <summary>
+        /// The host's part for the plug-in: a main window with a menu bar and a map holding the
+        /// shapefiles as layers, and each extension of the plug-in given the app and activated.
+        /// </summary>
+        public static Form MainWindow(IEnumerable<string> shapefiles)
+        {
+            var map = new Map { Dock = DockStyle.Fill };
+            var menu = new MenuStrip();
+            var window = new Form { Text = "Map", Size = new System.Drawing.Size(800, 600) };
+            window.Controls.Add(map);
+            window.Controls.Add(menu);
+            window.MainMenuStrip = menu;
+            foreach (string shapefile in shapefiles)
+                map.Layers.Add(FeatureSet.Open(shapefile));
+            var app = new AppManager { Map = map, HeaderControl = new MenuHeader(menu) };
+            foreach (Type type in typeof(KrigingPlugin.KrigingExtension).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Extension)) && !t.IsAbstract))
+            {
+                var extension = (Extension)Activator.CreateInstance(type);
+                extension.App = app;
+                extension.Activate();
+            }
+            return window;
         }
 
         /// <summary>

@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using Xunit;
 
+// The forms share one WinForms thread under Mono: run the tests one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>Runs an examples job as a user does and returns what it printed.</summary>
