@@ -55,6 +55,8 @@ namespace Tests
             Assert.Single(MapOf(form, "uxKrigingInterpo").Layers.OfType<MapRasterLayer>());
 
             Next(form);
+            Get<Button>(Get<NextPrevious>(form, "uxNextPrevious"), "uxPrevious").PerformClick();
+            Next(form);
             Assert.Equal(4, Page(form));
             Assert.Contains("RMS prediction errors", Get<TextBox>(form, "uxErrorResult").Text);
             Assert.StartsWith("Measured = ", Get<System.Windows.Forms.Label>(form, "uxRegression").Text);

@@ -131,6 +131,7 @@ namespace KrigingPlugin.Forms {
                 uxPages.TabPages[3].Enabled = true;
                 uxPages.TabPages[4].Enabled = false;
                 uxPages.SelectedIndex = 3;
+                uxOutputRaster1.uxCreate.Click -= uxCreate_Click;
             }
 
 
