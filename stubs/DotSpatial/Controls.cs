@@ -88,27 +88,27 @@ namespace DotSpatial.Controls
             return new Coordinate(view.MinX + (pixel.X - 5) / scale, view.MaxY - (pixel.Y - 5) / scale);
         }
 
-        public PointF ProjToPixel(Coordinate coordinate)
+        private static PointF ToPixel(Coordinate coordinate, Extent view, double scale)
         {
-            Extent view = ViewExtent;
-            double scale = Scale(view);
             return new PointF((float)(5 + (coordinate.X - view.MinX) * scale), (float)(5 + (view.MaxY - coordinate.Y) * scale));
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            Extent view = ViewExtent;
+            double scale = Scale(view);
             foreach (ILayer layer in Layers.ToList())
             {
                 if (layer is MapRasterLayer raster)
-                    DrawRaster(e.Graphics, raster);
+                    DrawRaster(e.Graphics, raster, view, scale);
                 else
                     foreach (Feature feature in ((MapFeatureLayer)layer).DataSet.Features)
-                        DrawGeometry(e.Graphics, feature.BasicGeometry);
+                        DrawGeometry(e.Graphics, feature.BasicGeometry, view, scale);
             }
         }
 
-        private void DrawRaster(Graphics g, MapRasterLayer layer)
+        private static void DrawRaster(Graphics g, MapRasterLayer layer, Extent view, double scale)
         {
             IRaster raster = layer.DataSet;
             double span = layer.Maximum > layer.Minimum ? layer.Maximum - layer.Minimum : 1;
@@ -120,17 +120,17 @@ namespace DotSpatial.Controls
                     if (double.IsNaN(value) || value == raster.NoDataValue)
                         continue;
                     int red = (int)(255 * Math.Max(0, Math.Min(1, (value - layer.Minimum) / span)));
-                    PointF topLeft = ProjToPixel(new Coordinate(raster.Extent.MinX + col * raster.CellSize, raster.Extent.MaxY - row * raster.CellSize));
-                    PointF bottomRight = ProjToPixel(new Coordinate(raster.Extent.MinX + (col + 1) * raster.CellSize, raster.Extent.MaxY - (row + 1) * raster.CellSize));
+                    PointF topLeft = ToPixel(new Coordinate(raster.Extent.MinX + col * raster.CellSize, raster.Extent.MaxY - row * raster.CellSize), view, scale);
+                    PointF bottomRight = ToPixel(new Coordinate(raster.Extent.MinX + (col + 1) * raster.CellSize, raster.Extent.MaxY - (row + 1) * raster.CellSize), view, scale);
                     using (var brush = new SolidBrush(Color.FromArgb(red, 64, 255 - red)))
                         g.FillRectangle(brush, topLeft.X, topLeft.Y, bottomRight.X - topLeft.X + 1, bottomRight.Y - topLeft.Y + 1);
                 }
             }
         }
 
-        private void DrawGeometry(Graphics g, IGeometry geometry)
+        private static void DrawGeometry(Graphics g, IGeometry geometry, Extent view, double scale)
         {
-            PointF[] pixels = geometry.Coordinates.Select(ProjToPixel).ToArray();
+            PointF[] pixels = geometry.Coordinates.Select(c => ToPixel(c, view, scale)).ToArray();
             if (geometry is Topology.Point)
                 g.FillEllipse(Brushes.Black, pixels[0].X - 3, pixels[0].Y - 3, 6, 6);
             else if (geometry is Topology.Polygon)

@@ -31,7 +31,8 @@ namespace MapWinPlugin
             Search.ListPointAvailables(out cpoints, x, y, include);
 
             int n = cpoints.Count;
-            int m = Drift(0, 0).Length;
+            double[] atTarget = Drift(0, 0);
+            int m = atTarget.Length;
             double scale = MaxDistance > 0 ? MaxDistance : 1;
             double[,] system = new double[n + m, n + m];
             double[] vector = new double[n + m];
@@ -45,7 +46,7 @@ namespace MapWinPlugin
                     system[i, n + k] = system[n + k, i] = drift[k];
                 vector[i] = KrigingModel.GetValue(Utils.GetDistance(x, y, cpoints[i]));
             }
-            Drift(0, 0).CopyTo(vector, n);
+            atTarget.CopyTo(vector, n);
 
             double[,] inverse;
             try

@@ -97,8 +97,11 @@ namespace MapWinPlugin
                     layer.Maximum = ValuesMinMax[1];
                 }
             }
-            foreach (IFeatureSet set in new[] { overlay, pointLayer, geometries.ContainsKey("polygon") ? geometries["polygon"] : null,
-                geometries.ContainsKey("line") ? geometries["line"] : null, geometries.ContainsKey("point") ? geometries["point"] : null, marker })
+            IFeatureSet polygons, lines, points;
+            geometries.TryGetValue("polygon", out polygons);
+            geometries.TryGetValue("line", out lines);
+            geometries.TryGetValue("point", out points);
+            foreach (IFeatureSet set in new[] { overlay, pointLayer, polygons, lines, points, marker })
             {
                 if (set != null)
                     uxMap.Layers.Add(set);
