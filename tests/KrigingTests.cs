@@ -148,8 +148,14 @@ namespace Tests
             Assert.Equal(leftOut[1], (double)first.DataRow["StdError"], 9);
             Assert.Equal(16, sets[1].Length);
 
+            Action errorIsPredictedLessMeasured = () => Assert.All(data.Features, feature =>
+                Assert.Equal((double)feature.DataRow["Predicted"] - (double)feature.DataRow["Measured"], (double)feature.DataRow["Error"], 9));
             calc.UpdatePredictedTable(kriging, 1, "Log");
             Assert.Equal(Math.Exp(leftOut[0] + 3), (double)first.DataRow["Predicted"], 6);
+            errorIsPredictedLessMeasured();
+            calc.UpdatePredictedTable(kriging, 0, "Log");
+            Assert.Equal(Math.Exp(leftOut[0]), (double)first.DataRow["Predicted"], 6);
+            errorIsPredictedLessMeasured();
 
             foreach (Feature feature in data.Features)
                 feature.DataRow["Used"] = 2 * (double)feature.DataRow["Measured"];

@@ -63,10 +63,9 @@ namespace MapWinPlugin
                         else
                         {
                             sp.DataRow["Predicted"] = check.TransformInverse(transform, ss[0] + Convert.ToDouble(sp.DataRow["Trend"]));
-                            // The inverse transform is applied to the difference between Predicted
-                            // and Measured, and Predicted has already been inverse transformed on
-                            // the line above.
-                            sp.DataRow["Error"] = check.TransformInverse(transform, Convert.ToDouble(sp.DataRow["Predicted"]) - Convert.ToDouble(sp.DataRow["Measured"]));
+                            // Predicted is back in measured units on the line above, so the error is
+                            // taken against Measured with no further inverse transform.
+                            sp.DataRow["Error"] = Convert.ToDouble(sp.DataRow["Predicted"]) - Convert.ToDouble(sp.DataRow["Measured"]);
                             sp.DataRow["StdError"] = check.TransformInverse(transform, ss[1]);
                         }
                     }
@@ -83,7 +82,7 @@ namespace MapWinPlugin
                         else
                         {
                             sp.DataRow["Predicted"] = check.TransformInverse(transform, ss[0]);
-                            sp.DataRow["Error"] = check.TransformInverse(transform, Convert.ToDouble(sp.DataRow["Predicted"]) - Convert.ToDouble(sp.DataRow["Used"]));
+                            sp.DataRow["Error"] = Convert.ToDouble(sp.DataRow["Predicted"]) - Convert.ToDouble(sp.DataRow["Measured"]);
                             sp.DataRow["StdError"] = check.TransformInverse(transform, ss[1]);
                         }
                     }
