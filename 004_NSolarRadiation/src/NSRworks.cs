@@ -128,9 +128,9 @@ namespace N_SolarRadiation {
             dr = 1 + (0.033 * Math.Cos(T * julian));
             gamma = (0.409 * Math.Sin((T * julian) - (1.39)));
 
-            // Past about 66° latitude near the solstices the Acos argument leaves [-1, 1] and ws
-            // is NaN, which carries through to the return value.
-            double ws = Math.Acos(-(Math.Tan(lat) * Math.Tan(gamma)));//Sunset hour angle (rad)
+            // Past about 66° latitude near the solstices the Acos argument leaves [-1, 1]: it is
+            // clamped there, so ws is PI when the sun never sets and 0 when it never rises.
+            double ws = Math.Acos(Math.Max(-1, Math.Min(1, -(Math.Tan(lat) * Math.Tan(gamma)))));//Sunset hour angle (rad)
 
             Ra = ((24 / Math.PI) * Gsc * dr * ((ws * Math.Sin(lat) * Math.Sin(gamma)) + (Math.Cos(lat) * Math.Cos(gamma) * Math.Sin(ws))));
             //Net SW Radiation
