@@ -55,6 +55,7 @@ namespace Tests
 
             Assert.Null(set.Elements.Single().ID);
             Assert.Equal("-1", set.SpatialReference.ID);
+            File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
 
         [Fact]

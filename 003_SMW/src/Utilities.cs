@@ -22,98 +22,106 @@ namespace SMW
         {
             //open the shapefile and extract the data source
             SharpMap.Layers.VectorLayer layer = new SharpMap.Layers.VectorLayer("elements_layer");
-            // The data source is opened here and never closed in this method.
+            // The data source is opened here and closed when this method leaves.
             layer.DataSource = new SharpMap.Data.Providers.ShapeFile(shapefilePath);
             layer.DataSource.Open();
 
-            //tell the element set what the spatial reference info for the file is
-            Oatc.OpenMI.Sdk.Backbone.SpatialReference sRef = new SpatialReference();
-            // The SRID is copied as a plain number string, e.g. 4326 becomes "4326".
-            sRef.ID = layer.DataSource.SRID.ToString();
-            omiElementSet.SpatialReference = sRef;
-            
-            // The element type is overwritten by each feature, so a file mixing shape kinds ends
-            // up typed by whichever matching feature comes last. A feature whose text is not
-            // POINT, POLYGON or LINESTRING (for example a MULTIPOLYGON) is still added, but with
-            // no vertices.
-            for (UInt32 n = 0; n < layer.DataSource.GetFeatureCount(); n++)
+            try
             {
-                //create a data row to work with
-                SharpMap.Data.FeatureDataRow foundRow = layer.DataSource.GetFeature(n);
-
-                //get the geometry type
-                String temp = Convert.ToString(foundRow.Geometry.AsText().Substring(0, foundRow.Geometry.AsText().IndexOf(' ')));
-                // The ID is left unset when the "HydroCode" column is absent, and nothing here
-                // checks that IDs are unique.
-                Element newElement = new Element();
-
-                //set the element ID based on what is in the colum named "HydroCode"
-                if (foundRow.Table.Columns.IndexOf("HydroCode") != -1)
-                    newElement.ID = foundRow.ItemArray[foundRow.Table.Columns.IndexOf("HydroCode")].ToString();
-
-                //if the geometry is a point add a single vertex to it
-                if (temp == "POINT")
+                //tell the element set what the spatial reference info for the file is
+                Oatc.OpenMI.Sdk.Backbone.SpatialReference sRef = new SpatialReference();
+                // The SRID is copied as a plain number string, e.g. 4326 becomes "4326".
+                sRef.ID = layer.DataSource.SRID.ToString();
+                omiElementSet.SpatialReference = sRef;
+            
+                // The element type is overwritten by each feature, so a file mixing shape kinds ends
+                // up typed by whichever matching feature comes last. A feature whose text is not
+                // POINT, POLYGON or LINESTRING (for example a MULTIPOLYGON) is still added, but with
+                // no vertices.
+                for (UInt32 n = 0; n < layer.DataSource.GetFeatureCount(); n++)
                 {
-                    //reset the type to be more descriptive so the computational kernel will not be guessing
-                    omiElementSet.ElementType = ElementType.XYPoint;
-                    //cast the internal geometry as a SharpMap point
-                    SharpMap.Geometries.Point point = (SharpMap.Geometries.Point)foundRow.Geometry;
-                    //create a vertex
-                    Vertex pointVertex = new Vertex();
-                    //Assign the x and y values
-                    pointVertex.x = point.X;
-                    pointVertex.y = point.Y;
-                    //add the point to the new element
-                    newElement.AddVertex(pointVertex);
-                }
+                    //create a data row to work with
+                    SharpMap.Data.FeatureDataRow foundRow = layer.DataSource.GetFeature(n);
 
-                //if the geometry is a polygon, get the vertices of the exterior ring
-                if (temp == "POLYGON")
-                {
-                    //You guessed it more descriptive type description
-                    omiElementSet.ElementType = ElementType.XYPolygon;
-                    //cast the internal geometry to a SharpMap polygon
-                    SharpMap.Geometries.Polygon polygon = (SharpMap.Geometries.Polygon)foundRow.Geometry;
-                    //get the exterior ring, there is only one
-                    SharpMap.Geometries.LinearRing eRing = (SharpMap.Geometries.LinearRing)polygon.ExteriorRing;
-                    //start from the end to keep the polygon vertices in the correct order
-                    for (int v = eRing.Vertices.Count - 2; v >= 0; v--)
+                    //get the geometry type
+                    String temp = Convert.ToString(foundRow.Geometry.AsText().Substring(0, foundRow.Geometry.AsText().IndexOf(' ')));
+                    // The ID is left unset when the "HydroCode" column is absent, and nothing here
+                    // checks that IDs are unique.
+                    Element newElement = new Element();
+
+                    //set the element ID based on what is in the colum named "HydroCode"
+                    if (foundRow.Table.Columns.IndexOf("HydroCode") != -1)
+                        newElement.ID = foundRow.ItemArray[foundRow.Table.Columns.IndexOf("HydroCode")].ToString();
+
+                    //if the geometry is a point add a single vertex to it
+                    if (temp == "POINT")
                     {
+                        //reset the type to be more descriptive so the computational kernel will not be guessing
+                        omiElementSet.ElementType = ElementType.XYPoint;
+                        //cast the internal geometry as a SharpMap point
+                        SharpMap.Geometries.Point point = (SharpMap.Geometries.Point)foundRow.Geometry;
                         //create a vertex
-                        Vertex exVertex = new Vertex();
-                        //assign the appropriate x and y values
-                        exVertex.x = eRing.Vertices[v].X;
-                        // Vertices are read from the second-to-last down to the first: a closed
-                        // ring repeats its first point at the end, so starting at Count - 2 drops
-                        // that duplicate. A five-point ring of a square gives four vertices in
-                        // reverse order; interior rings are ignored.
-                        exVertex.y = eRing.Vertices[v].Y;
-                        //add the vertex to the new element
-                        newElement.AddVertex(exVertex);
+                        Vertex pointVertex = new Vertex();
+                        //Assign the x and y values
+                        pointVertex.x = point.X;
+                        pointVertex.y = point.Y;
+                        //add the point to the new element
+                        newElement.AddVertex(pointVertex);
                     }
-                }
 
-                //if the geometry is line, get all the vertices
-                if (temp == "LINESTRING")
-                {
-                    omiElementSet.ElementType = ElementType.XYPolyLine;
-                    // The variable is named polygon but holds a line string; every vertex is kept,
-                    // since a line has no closing duplicate.
-                    SharpMap.Geometries.LineString polygon = (SharpMap.Geometries.LineString)foundRow.Geometry;
-                    //get each vertex
-                    for (int v = 0; v < polygon.Vertices.Count; v++)
+                    //if the geometry is a polygon, get the vertices of the exterior ring
+                    if (temp == "POLYGON")
                     {
-                        Vertex exVertex = new Vertex();
-                        exVertex.x = polygon.Vertices[v].X;
-                        exVertex.y = polygon.Vertices[v].Y;
-                        newElement.AddVertex(exVertex);
+                        //You guessed it more descriptive type description
+                        omiElementSet.ElementType = ElementType.XYPolygon;
+                        //cast the internal geometry to a SharpMap polygon
+                        SharpMap.Geometries.Polygon polygon = (SharpMap.Geometries.Polygon)foundRow.Geometry;
+                        //get the exterior ring, there is only one
+                        SharpMap.Geometries.LinearRing eRing = (SharpMap.Geometries.LinearRing)polygon.ExteriorRing;
+                        //start from the end to keep the polygon vertices in the correct order
+                        for (int v = eRing.Vertices.Count - 2; v >= 0; v--)
+                        {
+                            //create a vertex
+                            Vertex exVertex = new Vertex();
+                            //assign the appropriate x and y values
+                            exVertex.x = eRing.Vertices[v].X;
+                            // Vertices are read from the second-to-last down to the first: a closed
+                            // ring repeats its first point at the end, so starting at Count - 2 drops
+                            // that duplicate. A five-point ring of a square gives four vertices in
+                            // reverse order; interior rings are ignored.
+                            exVertex.y = eRing.Vertices[v].Y;
+                            //add the vertex to the new element
+                            newElement.AddVertex(exVertex);
+                        }
                     }
+
+                    //if the geometry is line, get all the vertices
+                    if (temp == "LINESTRING")
+                    {
+                        omiElementSet.ElementType = ElementType.XYPolyLine;
+                        // The variable is named polygon but holds a line string; every vertex is kept,
+                        // since a line has no closing duplicate.
+                        SharpMap.Geometries.LineString polygon = (SharpMap.Geometries.LineString)foundRow.Geometry;
+                        //get each vertex
+                        for (int v = 0; v < polygon.Vertices.Count; v++)
+                        {
+                            Vertex exVertex = new Vertex();
+                            exVertex.x = polygon.Vertices[v].X;
+                            exVertex.y = polygon.Vertices[v].Y;
+                            newElement.AddVertex(exVertex);
+                        }
+                    }
+                    omiElementSet.AddElement(newElement);
                 }
-                omiElementSet.AddElement(newElement);
+                // The same element set that was passed in is filled and returned, so existing elements
+                // are kept and new ones are appended.
+                return omiElementSet;
             }
-            // The same element set that was passed in is filled and returned, so existing elements
-            // are kept and new ones are appended.
-            return omiElementSet;
+            finally
+            {
+                // Closed on every way out, an exception included, so the file is not held.
+                layer.DataSource.Close();
+            }
         }
     }
 }

@@ -39,6 +39,7 @@ namespace SharpMap.Data.Providers
         private readonly string path;
         private readonly DataTable table = new DataTable();
         private readonly List<FeatureDataRow> rows = new List<FeatureDataRow>();
+        private NetTopologySuite.IO.Esri.Shapefiles.Readers.ShapefileReader reader;
 
         public ShapeFile(string filename)
         {
@@ -48,19 +49,18 @@ namespace SharpMap.Data.Providers
         /// <summary>EPSG code named by the .prj beside the file, else -1.</summary>
         public int SRID { get; set; } = -1;
 
+        /// <summary>Opens the file, which stays held until Close.</summary>
         public void Open()
         {
-            using (var reader = Shapefile.OpenRead(path))
+            reader = Shapefile.OpenRead(path);
+            for (int f = 0; f < reader.Fields.Count; f++)
+                table.Columns.Add(reader.Fields[f].Name);
+            while (reader.Read(out bool deleted))
             {
-                for (int f = 0; f < reader.Fields.Count; f++)
-                    table.Columns.Add(reader.Fields[f].Name);
-                while (reader.Read(out bool deleted))
-                {
-                    if (deleted)
-                        continue;
-                    object[] values = Enumerable.Range(0, reader.Fields.Count).Select(f => reader.Fields[f].Value).ToArray();
-                    rows.Add(new FeatureDataRow { Geometry = Geometries.Geometry.From(reader.Geometry), Table = table, ItemArray = values });
-                }
+                if (deleted)
+                    continue;
+                object[] values = Enumerable.Range(0, reader.Fields.Count).Select(f => reader.Fields[f].Value).ToArray();
+                rows.Add(new FeatureDataRow { Geometry = Geometries.Geometry.From(reader.Geometry), Table = table, ItemArray = values });
             }
             string prj = Path.ChangeExtension(path, ".prj");
             if (File.Exists(prj))
@@ -69,6 +69,12 @@ namespace SharpMap.Data.Providers
                 if (codes.Count > 0)
                     SRID = int.Parse(codes[codes.Count - 1].Groups[1].Value);
             }
+        }
+
+        public void Close()
+        {
+            reader?.Dispose();
+            reader = null;
         }
 
         public int GetFeatureCount()
