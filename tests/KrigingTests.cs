@@ -41,6 +41,17 @@ namespace Tests
         }
 
         [Fact]
+        public void SimpleKrigingBeyondTheRangeGivesTheMeanOfTheSamplesAndTheSill()
+        {
+            IKriging kriging = Create("Simple Kriging", Samples.Grid());
+
+            double[] far = kriging.Interpolate(200, 200, true);
+
+            Assert.Equal(142 / 16.0, far[0], 9);
+            Assert.Equal(Math.Sqrt(10), far[1], 9);
+        }
+
+        [Fact]
         public void OrdinaryKrigingWeightsSumToOne()
         {
             IKriging kriging = Create("Ordinary Kriging", Samples.Points(0, 0, 7, 13, 2, 7, 4, 11, 7, 9, 9, 7, 1, 6, 7));
@@ -156,6 +167,13 @@ namespace Tests
             calc.UpdatePredictedTable(kriging, 0, "Log");
             Assert.Equal(Math.Exp(leftOut[0]), (double)first.DataRow["Predicted"], 6);
             errorIsPredictedLessMeasured();
+
+            // A point with no neighbour in the search has no prediction; the points after it still do.
+            FeatureSet apart = Samples.Points(0, 0, 1, 100, 100, 2, 100.5, 100, 3, 100, 100.5, 4);
+            var isolated = new SimpleKriging(apart, 6);
+            isolated.Search.MinN = 0;
+            isolated.Search.SetAniso(0, 1, 1);
+            Assert.Equal(new[] { 2.0, 3, 4 }, new CalculateErrorsCrossValidation(apart, new CheckDataInput()).UpdatePredictedTableDeterministics(isolated, 0, "None")[0]);
 
             foreach (Feature feature in data.Features)
                 feature.DataRow["Used"] = 2 * (double)feature.DataRow["Measured"];

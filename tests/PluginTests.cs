@@ -71,11 +71,24 @@ namespace Tests
             Bitmap bitmap = graphic.GetGraph();
 
             Assert.Equal(new Size(300, 250), bitmap.Size);
-            // 50 px per step of 100 on X and of 10 on Y; the point (20, 2) is a dot from
-            // (20 + 18.5 / 2, 250 - 20 - 3.5 * 5).
-            Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(30, 214).ToArgb());
-            Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(50, 199).ToArgb());
+            // 50 px per step of 100 on X and of 10 on Y; the points (20, 2) and (60, 5) are 3 px
+            // dots centred on (20 + 20 / 2, 250 - 20 - 2 * 5) and (20 + 60 / 2, 250 - 20 - 5 * 5),
+            // the first read beside the curve that crosses its centre.
+            Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(31, 221).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(50, 205).ToArgb());
             Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(150, 100).ToArgb());
+
+            // All semivariances zero, so YrealValue 0: building the graph still returns.
+            graphic.YrealValue = 0;
+            graphic.YAxis = new System.Collections.ArrayList { 0.0, 0.0 };
+            graphic.Y1Axis = new System.Collections.ArrayList { 0.0, 0.0 };
+            Assert.True(System.Threading.Tasks.Task.Run(() =>
+            {
+                graphic.InitializeGraph();
+                graphic.CreateGraph(Color.Red);
+                graphic.CreateLines();
+                graphic.GetGraph();
+            }).Wait(10000));
         }
     }
 }

@@ -50,6 +50,9 @@ namespace Tests
             Assert.Equal(new[] { "Semivariance", "Model" }, curves.Select(c => c.Label.Text));
             Assert.True(curves[0].Points.Count > 2);
 
+            IKrigingModel model = Get<TheoreticalModelControl>(form, "theoreticalModelControl1").KrigingModel;
+            Assert.Equal(new[] { model.Range, model.C1, model.C0, model.Range, 0 }.Select(v => Math.Round(v, 6)), form.GetTheoreticalModelParameters().Select(v => Math.Round(v, 6)));
+
             Next(form);
             Assert.Equal(3, Page(form));
             Assert.Single(MapOf(form, "uxKrigingInterpo").Layers.OfType<MapRasterLayer>());
@@ -99,6 +102,21 @@ namespace Tests
             Next(form);
             Assert.Equal(4, Page(form));
             Assert.StartsWith("Measured = ", Get<System.Windows.Forms.Label>(form, "uxRegression").Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void ConstantTrendOfGaugesAlongALine()
+        {
+            var map = new Map();
+            map.Layers.Add(Samples.Points(0, 0, 2, 10, 10, 4, 20, 20, 9));
+            Interpolators form = Open(map, 0, 0, 1);
+            Get<ComboBox>(form, "uxField").SelectedIndex = 0;
+
+            Next(form);
+
+            Assert.Equal(1, Page(form));
+            Assert.Equal(Math.Sqrt((9 + 1 + 16) / 3.0), double.Parse(Get<TextBox>(form, "uxGoodOfFit").Text), 9);
             form.Close();
         }
 

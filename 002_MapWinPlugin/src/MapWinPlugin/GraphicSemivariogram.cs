@@ -226,8 +226,8 @@ namespace MapWinPlugin
             y1 = this.Height - YSlice - y1;
             y2 = this.Height - YSlice - y2;
 
-            this.objGraphics.DrawLine(new
-                System.Drawing.Pen(new System.Drawing.SolidBrush(System.Drawing.Color.Black), 1), x1, y1, x2, y2);
+            using (System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Black, 1))
+                this.objGraphics.DrawLine(pen, x1, y1, x2, y2);
         }
 
         /// <summary>
@@ -244,8 +244,9 @@ namespace MapWinPlugin
             x1 = x1 + XSlice;
             y1 = this.Height - YSlice - y1;
 
-            this.objGraphics.DrawString(text, new System.Drawing.Font("Verdana", size),
-                new System.Drawing.SolidBrush(System.Drawing.Color.Black), x1, y1);
+            using (System.Drawing.Font font = new System.Drawing.Font("Verdana", size))
+            using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Black))
+                this.objGraphics.DrawString(text, font, brush, x1, y1);
         }
 
         /// <summary>
@@ -261,9 +262,13 @@ namespace MapWinPlugin
             x1 = x1 + XSlice;
             y1 = this.Height - YSlice - y1;
 
-            this.objGraphics.FillEllipse(new System.Drawing.SolidBrush(System.Drawing.Color.Red), x1, y1, size, size);
-            this.objGraphics.DrawEllipse(new System.Drawing.Pen(new System.Drawing.SolidBrush(System.Drawing.Color.Red)),
-                x1, y1, size, size);
+            // The dot takes the colour given to CreateGraph.
+            using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(GraphColor))
+            using (System.Drawing.Pen pen = new System.Drawing.Pen(GraphColor))
+            {
+                this.objGraphics.FillEllipse(brush, x1, y1, size, size);
+                this.objGraphics.DrawEllipse(pen, x1, y1, size, size);
+            }
         }
 
         /// <summary>
@@ -272,7 +277,9 @@ namespace MapWinPlugin
         public void InitializeGraph()
         {
             // Must run before CreateGraph, CreateLines and GetGraph, which all draw on the
-            // Graphics made here. Each call starts a new bitmap and drops what was drawn before.
+            // Graphics made here. Each call starts a new bitmap and drops what was drawn before;
+            // the previous bitmap stays with whoever GetGraph handed it to.
+            this.objGraphics?.Dispose();
             this.objBitmap = new System.Drawing.Bitmap(Width, Height);
             this.objGraphics = System.Drawing.Graphics.FromImage(objBitmap);
 
@@ -339,8 +346,8 @@ namespace MapWinPlugin
                 numi = 1;
                 nump = 0;
                 // Counts decimal places until the value reaches 1: 0.034 needs two, so 0.034
-                // rounds to 0.03.
-                while (number < 1)
+                // rounds to 0.03. Zero and negative values never reach 1 and are returned as they are.
+                while (number < 1 && number > 0)
                 {
                     numi = numi * 10;
                     nump++;
@@ -485,10 +492,10 @@ namespace MapWinPlugin
             {
                 for (int ii = 0; ii < XAxis.Count; ii++)
                 {
-                    // The 1.5 offsets are in data units, applied before scaling; the dot is 3 px
-                    // across.
-                    DrawPoint((float.Parse(XAxis[ii].ToString()) - 1.5f) * graphXprop,
-                        (float.Parse(YAxis[ii].ToString()) + 1.5f) * graphYprop, 3);
+                    // The 1.5 offsets are in pixels, applied after scaling, so the 3 px dot is
+                    // centred on the value.
+                    DrawPoint(float.Parse(XAxis[ii].ToString()) * graphXprop - 1.5f,
+                        float.Parse(YAxis[ii].ToString()) * graphYprop + 1.5f, 3);
                 }
             }
         }

@@ -111,17 +111,19 @@ namespace MapWinPlugin
         /// <param name="e"></param>
         private void uxExtension_Click(object sender, EventArgs e)
         {
-            DefineAreaStudy studyArea = new DefineAreaStudy();
-            // Map and NameLayer are passed as they are, null if never set.
-            studyArea.SetMap(this.map, nameLayer);
-            // The dialog opens with the last confirmed extent.
-            if (ext != null)
-                studyArea.Ext = ext;
-            if (studyArea.ShowDialog() == DialogResult.OK)
+            using (DefineAreaStudy studyArea = new DefineAreaStudy())
             {
-                // Only OK replaces the extent. Ext stays null until the first OK unless it was set
-                // from outside.
-                this.ext = studyArea.Ext;
+                // Map and NameLayer are passed as they are, null if never set.
+                studyArea.SetMap(this.map, nameLayer);
+                // The dialog opens with the last confirmed extent.
+                if (ext != null)
+                    studyArea.Ext = ext;
+                if (studyArea.ShowDialog() == DialogResult.OK)
+                {
+                    // Only OK replaces the extent. Ext stays null until the first OK unless it was set
+                    // from outside.
+                    this.ext = studyArea.Ext;
+                }
             }
         }
     }

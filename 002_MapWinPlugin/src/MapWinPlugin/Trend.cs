@@ -31,7 +31,7 @@ namespace MapWinPlugin
             method = "Trend";
             this.order = order;
 
-            if ((order >= 1) || (order <= 3))
+            if ((order >= 1) && (order <= 3))
                 
             {
                 serie = SerieCoef(order);
@@ -49,7 +49,7 @@ namespace MapWinPlugin
             this.meanValue = meanValue;
             this.order = order;
 
-            if ((order >= 1) || (order <= 3))
+            if ((order >= 1) && (order <= 3))
             {
                 serie = SerieCoef(order);
                 GenerateMatrix(order, npoints, Kpoints);
@@ -67,7 +67,7 @@ namespace MapWinPlugin
         {
             
             order = parameters.Index;
-            if ((order >= 1) || (order <= 3))
+            if ((order >= 1) && (order <= 3))
             {
                 serie = SerieCoef(order);
                 GenerateMatrix(order, npoints, Kpoints);
@@ -408,8 +408,9 @@ namespace MapWinPlugin
                     if (i != index)
                         temp.Add(Kpoints[i]);
                 // Refit without the held-out point; this overwrites result, which the Interpolate
-                // call below reads.
-                result = GenerateMatrixCross(order, npoints - 1, temp);
+                // call below reads. Order 0 fits nothing.
+                if ((order >= 1) && (order <= 3))
+                    result = GenerateMatrixCross(order, npoints - 1, temp);
 
                 Kpoint kpoint = Kpoints[index];
                 double[] inter = Interpolate(kpoint.X, kpoint.Y, false);
@@ -431,7 +432,8 @@ namespace MapWinPlugin
 
             // Refit on all points, because each pass above left result holding a fit that omitted
             // one point, and Interpolate reads result.
-            GenerateMatrix(order, npoints, Kpoints);
+            if ((order >= 1) && (order <= 3))
+                GenerateMatrix(order, npoints, Kpoints);
 
 
             return crossStatistics;

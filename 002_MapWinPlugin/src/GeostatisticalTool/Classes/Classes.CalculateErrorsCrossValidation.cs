@@ -130,10 +130,10 @@ namespace MapWinPlugin
             {
                 ss = predic.Interpolate(sp.Coordinates[0].X, sp.Coordinates[0].Y, false);
 
-                // Processing stops at the first point with no prediction. Later features are not
-                // updated and are left out of the arrays.
+                // A point with no prediction is skipped: it keeps its previous row values and is
+                // left out of the arrays, and the later features are still updated.
                 if (ss[0].Equals(double.NaN))
-                    break;
+                    continue;
 
                 sp.DataRow["Predicted"] = ss[0];
                 sp.DataRow["Error"] = Convert.ToDouble(sp.DataRow["Predicted"]) - Convert.ToDouble(sp.DataRow["Measured"]);

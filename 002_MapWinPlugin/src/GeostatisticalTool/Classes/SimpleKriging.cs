@@ -300,11 +300,12 @@ namespace MapWinPlugin
             }
 
 
-            // vectorG holds the model value at the distance from the target to each neighbour. The
-            // weights are the inverse matrix times vectorG. The matrix has no extra row, so the
-            // weights are not forced to sum to one.
+            // vectorG holds the covariance, sill minus the model value, at the distance from the
+            // target to each neighbour. The weights are the inverse covariance matrix times
+            // vectorG; simple kriging puts no constraint on their sum.
+            double sill = this.mmodel.C0 + this.mmodel.C1;
             for (int i = 0; i < nPn; i++)
-                this.vectorG[i] = this.mmodel.GetValue(Utils.GetDistance(x, y, cpoints[i]));
+                this.vectorG[i] = sill - this.mmodel.GetValue(Utils.GetDistance(x, y, cpoints[i]));
 
             for (int i = 0; i < nPn; i++)
             {
@@ -315,11 +316,16 @@ namespace MapWinPlugin
                 }
             }
 
-            // The prediction is a weighted sum of the raw Z values of the neighbours.
+            // The prediction is the known mean, taken as the mean of all samples, plus the
+            // weighted sum of the neighbours' departures from it.
+            double mean = 0;
+            foreach (Kpoint p in Kpoints)
+                mean += p.Z / npoints;
+            zpred = mean;
             for (int i = 0; i < nPn; i++)
             {
                 //Cálculo de la z mediante sumatorios por os pesos en las filas
-                zpred += weights[i] * cpoints[i].Z;
+                zpred += weights[i] * (cpoints[i].Z - mean);
             }
 
             double errorPred = 0;
@@ -330,9 +336,10 @@ namespace MapWinPlugin
                 errorPred += weights[i] * vectorG[i];
             }
 
-            // The error is the square root of sum(w_i*gamma_i). With weights 0.5 and 0.5 and
-            // gammas 2 and 4 the sum is 3, giving about 1.732. A negative sum gives NaN.
-            errorPred = Math.Sqrt(errorPred);
+            // The error is the square root of sill - sum(w_i*c_i). With sill 10, weights 0.5 and
+            // 0.5 and covariances 8 and 6 the sum is 7, giving about 1.732. Rounding can leave a
+            // variance of zero slightly negative.
+            errorPred = Math.Sqrt(Math.Max(sill - errorPred, 0));
 
             res[0] = zpred;
             res[1] = errorPred;
@@ -401,10 +408,11 @@ namespace MapWinPlugin
                 for (int j = 0; j < nPn; j++)
                 {
                     //rellenamos con los valores del modelo Krigin calculado
-                    msemiVarTeo[i, j] = mmodel.GetValue(mdistances[i, j]);
-                    // Both matrices receive the same model values. inva is then replaced by its
-                    // inverse, while msemiVarTeo keeps the values before inversion.
-                    inva[i, j] = mmodel.GetValue(mdistances[i, j]);
+                    msemiVarTeo[i, j] = mmodel.C0 + mmodel.C1 - mmodel.GetValue(mdistances[i, j]);
+                    // Both matrices receive the same covariances, sill minus the model value. inva
+                    // is then replaced by its inverse, while msemiVarTeo keeps the values before
+                    // inversion.
+                    inva[i, j] = mmodel.C0 + mmodel.C1 - mmodel.GetValue(mdistances[i, j]);
                 }
             }
             Matrix matriz = Matrix.FromDoubleArray(inva);

@@ -24,8 +24,10 @@ namespace KrigingPlugin.Forms {
             else
                 return new [] {
                           Convert.ToDouble(theoreticalModelControl1.MajorRange), Convert.ToDouble(theoreticalModelControl1.Sill),
-                          Convert.ToDouble(theoreticalModelControl1.Nugget), Convert.ToDouble(theoreticalModelControl1.MinorRange),
-                          Convert.ToDouble(theoreticalModelControl1.Azimuth)
+                          Convert.ToDouble(theoreticalModelControl1.Nugget),
+                          // Empty without anisotropy: the minor range is then the major one, the azimuth 0.
+                          Convert.ToDouble(theoreticalModelControl1.MinorRange != "" ? theoreticalModelControl1.MinorRange : theoreticalModelControl1.MajorRange),
+                          theoreticalModelControl1.Azimuth != "" ? Convert.ToDouble(theoreticalModelControl1.Azimuth) : 0.0
                       };
 
         } 
