@@ -56,7 +56,7 @@ namespace Tests
         }
 
         [Fact]
-        public void GraphicSemivariogramDrawsItsPointsOnABitmapOfItsSize()
+        public async System.Threading.Tasks.Task GraphicSemivariogramDrawsItsPointsOnABitmapOfItsSize()
         {
             var graphic = new GraphicSemivariogram
             {
@@ -82,13 +82,15 @@ namespace Tests
             graphic.YrealValue = 0;
             graphic.YAxis = new System.Collections.ArrayList { 0.0, 0.0 };
             graphic.Y1Axis = new System.Collections.ArrayList { 0.0, 0.0 };
-            Assert.True(System.Threading.Tasks.Task.Run(() =>
+            var drawing = System.Threading.Tasks.Task.Run(() =>
             {
                 graphic.InitializeGraph();
                 graphic.CreateGraph(Color.Red);
                 graphic.CreateLines();
                 graphic.GetGraph();
-            }).Wait(10000));
+            });
+            Assert.Same(drawing, await System.Threading.Tasks.Task.WhenAny(drawing, System.Threading.Tasks.Task.Delay(10000)));
+            await drawing;
         }
     }
 }
