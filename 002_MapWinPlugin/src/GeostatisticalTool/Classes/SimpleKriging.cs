@@ -412,7 +412,7 @@ namespace MapWinPlugin
                     // Both matrices receive the same covariances, sill minus the model value. inva
                     // is then replaced by its inverse, while msemiVarTeo keeps the values before
                     // inversion.
-                    inva[i, j] = mmodel.C0 + mmodel.C1 - mmodel.GetValue(mdistances[i, j]);
+                    inva[i, j] = msemiVarTeo[i, j];
                 }
             }
             Matrix matriz = Matrix.FromDoubleArray(inva);
