@@ -186,21 +186,21 @@ namespace MapWinPlugin
             double maxValueX = extent[2] - extent[0];
             double maxValueY = extent[3] - extent[1];
 
-            for (int num1 = 0; num1 < num; num1++)
+            for (int k = 0; k < num; k++)
             {
-                double p = (data[num1, 0] - extent[0]) / maxValueX;
-                double q = (data[num1, 1] - extent[1]) / maxValueY;
-                double vz = data[num1, 2];
+                double p = (data[k, 0] - extent[0]) / maxValueX;
+                double q = (data[k, 1] - extent[1]) / maxValueY;
+                double vz = data[k, 2];
 
-                for (int num2 = 0; num2 < col; num2++)
+                for (int i = 0; i < col; i++)
                 {
-                    for (int num3 = 0; num3 < col; num3++)
+                    for (int j = 0; j < col; j++)
                     {
                         // Matriz is indexed from 1, hence the +1 on each subscript.
-                        X[(num2 + 1), (num3 + 1)] =
-                            X[(num2 + 1), (num3 + 1)] + Seq(num, order, num3, num2, p, q);
+                        X[(i + 1), (j + 1)] =
+                            X[(i + 1), (j + 1)] + Seq(num, order, j, i, p, q);
                     }
-                    Z[(num2 + 1), 1] = Z[(num2 + 1), 1] + Seq(num, order, num2, 0, p, q, vz);
+                    Z[(i + 1), 1] = Z[(i + 1), 1] + Seq(num, order, i, 0, p, q, vz);
                 }
             }
             // With fewer distinct samples than terms (for example 2 points at order 1, which needs
@@ -221,20 +221,20 @@ namespace MapWinPlugin
             double maxValueX = extent[2] - extent[0];
             double maxValueY = extent[3] - extent[1];
 
-            for (int num1 = 0; num1 < num; num1++)
+            for (int k = 0; k < num; k++)
             {                
-                double p = (data[num1].X - extent[0]) / maxValueX;
-                double q = (data[num1].Y - extent[1]) / maxValueY;
-                double vz = data[num1].Z;                
+                double p = (data[k].X - extent[0]) / maxValueX;
+                double q = (data[k].Y - extent[1]) / maxValueY;
+                double vz = data[k].Z;                
 
-                for (int num2 = 0; num2 < col; num2++)
+                for (int i = 0; i < col; i++)
                 {
-                    for (int num3 = 0; num3 < col; num3++)
+                    for (int j = 0; j < col; j++)
                     {
-                        X[(num2 + 1), (num3 + 1)] =
-                            X[(num2 + 1), (num3 + 1)] + Seq(num, order, num3, num2, p, q);
+                        X[(i + 1), (j + 1)] =
+                            X[(i + 1), (j + 1)] + Seq(num, order, j, i, p, q);
                     }
-                    Z[(num2 + 1), 1] = Z[(num2 + 1), 1] + Seq(num, order, num2, 0, p, q, vz);
+                    Z[(i + 1), 1] = Z[(i + 1), 1] + Seq(num, order, i, 0, p, q, vz);
                 }
             }
             Matriz xi = X.Inverse();
@@ -253,27 +253,25 @@ namespace MapWinPlugin
             double maxValueX = extent[2] - extent[0];
             double maxValueY = extent[3] - extent[1];
 
-            for (int num1 = 0; num1 < num; num1++)
+            for (int k = 0; k < num; k++)
             {
-                double p = (data[num1, 0] - extent[0]) / maxValueX;
-                double q = (data[num1, 1] - extent[1]) / maxValueY;
-                double vz = (data[num1, 2]);
+                double p = (data[k, 0] - extent[0]) / maxValueX;
+                double q = (data[k, 1] - extent[1]) / maxValueY;
+                double vz = (data[k, 2]);
 
-                for (int num2 = 0; num2 < col; num2++)
+                for (int i = 0; i < col; i++)
                 {
-                    for (int num3 = 0; num3 < col; num3++)
+                    for (int j = 0; j < col; j++)
                     {
-                        X[(num2 + 1), (num3 + 1)] =
-                            X[(num2 + 1), (num3 + 1)] + Seq(num, order, num3, num2, p, q);
+                        X[(i + 1), (j + 1)] =
+                            X[(i + 1), (j + 1)] + Seq(num, order, j, i, p, q);
                     }
-                    Z[(num2 + 1), 1] = Z[(num2 + 1), 1] + Seq(num, order, num2, 0, p, q, vz);
+                    Z[(i + 1), 1] = Z[(i + 1), 1] + Seq(num, order, i, 0, p, q, vz);
                 }
             }
             Matriz xi = X.Inverse();
 
-            Matriz result = xi * Z;
-
-            return result;
+            return xi * Z;
         }
 
         /// <summary>
@@ -287,27 +285,25 @@ namespace MapWinPlugin
             double maxValueX = extent[2] - extent[0];
             double maxValueY = extent[3] - extent[1];
 
-            for (int num1 = 0; num1 < num; num1++)
+            for (int k = 0; k < num; k++)
             {
-                double p = (data[num1].X - extent[0]) / maxValueX;
-                double q = (data[num1].Y - extent[1]) / maxValueY;
-                double vz = data[num1].Z;
+                double p = (data[k].X - extent[0]) / maxValueX;
+                double q = (data[k].Y - extent[1]) / maxValueY;
+                double vz = data[k].Z;
 
-                for (int num2 = 0; num2 < col; num2++)
+                for (int i = 0; i < col; i++)
                 {
-                    for (int num3 = 0; num3 < col; num3++)
+                    for (int j = 0; j < col; j++)
                     {
-                        X[(num2 + 1), (num3 + 1)] =
-                            X[(num2 + 1), (num3 + 1)] + Seq(num, order, num3, num2, p, q);
+                        X[(i + 1), (j + 1)] =
+                            X[(i + 1), (j + 1)] + Seq(num, order, j, i, p, q);
                     }
-                    Z[(num2 + 1), 1] = Z[(num2 + 1), 1] + Seq(num, order, num2, 0, p, q, vz);
+                    Z[(i + 1), 1] = Z[(i + 1), 1] + Seq(num, order, i, 0, p, q, vz);
                 }
             }
             Matriz xi = X.Inverse();
 
-            Matriz result = xi * Z;
-
-            return result;
+            return xi * Z;
         }
 
         /// <summary>
@@ -360,11 +356,9 @@ namespace MapWinPlugin
                 double q = (y - extent[1]) / maxValueY;
 
                 double val = Oper(seq, p, q);
-                double powC = 0;
-
                 // Coefficient cont + 1 belongs to term serie[cont] because result is indexed from
                 // 1.
-                powC = this.result[cont + 1, 1].Realnumber;
+                double powC = this.result[cont + 1, 1].Realnumber;
                 result = result + powC * val;
                 cont = cont + 1;
             }
@@ -381,8 +375,8 @@ namespace MapWinPlugin
         public override double[] CrossValidation()
         {
             double[] result = new double[2];
-            double vOK = 0;
-            double vOKp = 0;
+            double sumSquare = 0;
+            double sumError = 0;
 
             // NaN estimates, from points with no neighbours, propagate into both statistics.
             for (int cont = 0; cont < this.NumPoints; cont++)
@@ -391,11 +385,11 @@ namespace MapWinPlugin
                 double[] res1= Interpolate(point.X, point.Y, false);
                 point.Zinte = res1[0];
                 point.SdtError = point.Z - point.Zinte;
-                vOKp = vOKp + point.SdtError;
-                vOK = vOK + point.SdtError * point.SdtError;
+                sumError = sumError + point.SdtError;
+                sumSquare = sumSquare + point.SdtError * point.SdtError;
             }
-            result[0] = Math.Sqrt(vOK / npoints);
-            result[1] = vOKp/npoints;
+            result[0] = Math.Sqrt(sumSquare / npoints);
+            result[1] = sumError/npoints;
             // Interpolate leaves result fitted to the last neighbourhood, so a full-layer fit is
             // rebuilt before returning.
             GenerateMatrix(order, npoints, Kpoints);
