@@ -203,7 +203,6 @@ namespace MapWinPlugin
 
             double seiX = extent[2] - extent[0];
             double seiY = extent[3] - extent[1];
-            double seiZ = extentZ[1] - extentZ[0];
 
 
             for (int k = 0; k < num; k++)
@@ -234,7 +233,6 @@ namespace MapWinPlugin
             // The normal matrix is only invertible with at least as many points, not all on one
             // curve, as there are terms: 3, 6 or 10.
             Matriz matInverse = Mat.Inverse();
-           Matriz I = Mat * matInverse;
 
             result = matInverse*vector;
 
@@ -250,7 +248,6 @@ namespace MapWinPlugin
             double seiX = extent[2] - extent[0];
             double seiY = extent[3] - extent[1];
 
-            double seiZ = extentZ[1] - extentZ[0];
 
             for (int k = 0; k < num; k++)
             {
@@ -271,7 +268,6 @@ namespace MapWinPlugin
             }
 
             Matriz matInverse = Mat.Inverse();
-            Matriz I = Mat * matInverse;
             result = matInverse*vector;
         }
 
@@ -287,7 +283,6 @@ namespace MapWinPlugin
             double seiX = extent[2] - extent[0];
             double seiY = extent[3] - extent[1];
 
-            double seiZ = extentZ[1] - extentZ[0];
 
             for (int k = 0; k < num; k++)
             {
@@ -307,10 +302,8 @@ namespace MapWinPlugin
             }
 
             Matriz matInverse = Mat.Inverse();
-            Matriz I = Mat * matInverse;
 
-            Matriz tempResult = matInverse * vector;
-            return tempResult;
+            return matInverse * vector;
         }
 
         public Matriz GenerateMatrixCross(Int32 order, Int32 num, List<Kpoint> data)
@@ -322,7 +315,6 @@ namespace MapWinPlugin
             double seiX = extent[2] - extent[0];
             double seiY = extent[3] - extent[1];
 
-            double seiZ = extentZ[1] - extentZ[0];
 
             for (int k = 0; k < num; k++)
             {
@@ -342,9 +334,7 @@ namespace MapWinPlugin
             }
 
             Matriz matInverse = Mat.Inverse();
-            Matriz I = Mat * matInverse;
-            Matriz tempResult = matInverse * vector;
-            return tempResult;
+            return matInverse * vector;
         }
 
         public override double[] Interpolate(double x, double y, bool include)
@@ -366,7 +356,6 @@ namespace MapWinPlugin
             double seiX = extent[2] - extent[0];
             double seiY = extent[3] - extent[1];
 
-            double seiZ = extentZ[1] - extentZ[0];
 
             foreach (string kCoef in serie)
             {
@@ -374,13 +363,11 @@ namespace MapWinPlugin
                 // unchanged. Terms are walked in the order of serie, which matches the rows of
                 // result.
                 double op = Oper(kCoef, ((x - extent[0]) / seiX), ((y - extent[1]) / seiY));
-                double coef = 0;
-                coef = result[i + 1, 1].Realnumber;
+                double coef = result[i + 1, 1].Realnumber;
 
                 S = S + (coef * op);
                 i = i + 1;
             }
-            double z_result = S * seiZ + extentZ[0];
 
             double[] interpolationValue = new double[1];
             interpolationValue[0] = S;
@@ -398,7 +385,6 @@ namespace MapWinPlugin
 
             double SumSquare = 0;
             double leaveError = 0;
-            double squareLeaveError = 0;
 
             for (int index = 0; index < NumPoints; index++)
             {
@@ -421,7 +407,6 @@ namespace MapWinPlugin
                 kpoint.SdtError = kpoint.Z - kpoint.Zinte;
 
                 leaveError = leaveError + kpoint.SdtError;
-                squareLeaveError = squareLeaveError + (kpoint.Zinte * kpoint.Zinte);
                 SumSquare = SumSquare + (kpoint.SdtError * kpoint.SdtError);
             }
 
