@@ -257,7 +257,6 @@ namespace KrigingPlugin.Forms {
             #region *********************Theoretical Point************************
             
             theoretical = new MapWinPlugin.TheoreticalModel(spatial);
-            var m = theoretical.GetFunctionDefault();
             
             semiGraph.DrawCurve(theoretical.GetFunctionDefault());
             theoreticalModelControl1.TheoreticalModel = theoretical;
@@ -302,7 +301,6 @@ namespace KrigingPlugin.Forms {
             semiGraph.Graph();
 
             theoretical.Spatial = spatial;
-            var m = theoretical.GetFunctionDefault();
             
             semiGraph.DrawCurve(theoretical.GetFunctionDefault());
             theoreticalModelControl1.TheoreticalModel = theoretical;
@@ -436,8 +434,8 @@ namespace KrigingPlugin.Forms {
 
             uxKrigingInterpo.ValuesMinMax = dataK.GetMaxValuesZ();
 
-            var pContKrigTest3 = dataK.Surface(env.Data.Extent, cellS, env.Data.Projection, -32768.0, System.IO.Path.GetTempPath() + "\\krig.bgd");
-            uxKrigingInterpo.SetSurface(pContKrigTest3);
+            var surface = dataK.Surface(env.Data.Extent, cellS, env.Data.Projection, -32768.0, System.IO.Path.GetTempPath() + "\\krig.bgd");
+            uxKrigingInterpo.SetSurface(surface);
         }
 
         /// <summary>
