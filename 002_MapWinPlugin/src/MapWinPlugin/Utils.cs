@@ -57,15 +57,15 @@ namespace MapWinPlugin
                     // Polar radius of an ellipse with semi-axes majorRadius and minorRadius at the
                     // angle measured from its rotated major axis: r = ab / sqrt((b cos t)^2 + (a
                     // sin t)^2).
-                    Double t0 = ((majorRadius) * (minorRadius)) / (Math.Sqrt(Math.Pow(minorRadius * Math.Cos((-1) * azimuth + (angle * Math.PI / 180)), 2) + Math.Pow(majorRadius * Math.Sin((-1) * azimuth + (angle * Math.PI / 180)), 2)));
-                    Kpoint result = AzimuthDist(center, (angle * Math.PI / 180), t0);
+                    Double radius = ((majorRadius) * (minorRadius)) / (Math.Sqrt(Math.Pow(minorRadius * Math.Cos((-1) * azimuth + (angle * Math.PI / 180)), 2) + Math.Pow(majorRadius * Math.Sin((-1) * azimuth + (angle * Math.PI / 180)), 2)));
+                    Kpoint result = AzimuthDist(center, (angle * Math.PI / 180), radius);
                     coor[count] = new Coordinate(result.X, result.Y);
                     count = count + 1;
                 }
                 coor[iter] = coor[0];
             }
-            LinearRing holeRing = new LinearRing(coor);
-            Polygon pol = new Polygon(holeRing);
+            LinearRing shell = new LinearRing(coor);
+            Polygon pol = new Polygon(shell);
             return pol;
         }
 
