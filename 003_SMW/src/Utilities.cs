@@ -44,7 +44,7 @@ namespace SMW
                     SharpMap.Data.FeatureDataRow foundRow = layer.DataSource.GetFeature(n);
 
                     //get the geometry type
-                    String temp = Convert.ToString(foundRow.Geometry.AsText().Substring(0, foundRow.Geometry.AsText().IndexOf(' ')));
+                    String geometryType = foundRow.Geometry.AsText().Substring(0, foundRow.Geometry.AsText().IndexOf(' '));
                     // The ID is left unset when the "HydroCode" column is absent, and nothing here
                     // checks that IDs are unique.
                     Element newElement = new Element();
@@ -54,7 +54,7 @@ namespace SMW
                         newElement.ID = foundRow.ItemArray[foundRow.Table.Columns.IndexOf("HydroCode")].ToString();
 
                     //if the geometry is a point add a single vertex to it
-                    if (temp == "POINT")
+                    if (geometryType == "POINT")
                     {
                         //reset the type to be more descriptive so the computational kernel will not be guessing
                         omiElementSet.ElementType = ElementType.XYPoint;
@@ -70,14 +70,14 @@ namespace SMW
                     }
 
                     //if the geometry is a polygon, get the vertices of the exterior ring
-                    if (temp == "POLYGON")
+                    if (geometryType == "POLYGON")
                     {
                         //You guessed it more descriptive type description
                         omiElementSet.ElementType = ElementType.XYPolygon;
                         //cast the internal geometry to a SharpMap polygon
                         SharpMap.Geometries.Polygon polygon = (SharpMap.Geometries.Polygon)foundRow.Geometry;
                         //get the exterior ring, there is only one
-                        SharpMap.Geometries.LinearRing eRing = (SharpMap.Geometries.LinearRing)polygon.ExteriorRing;
+                        SharpMap.Geometries.LinearRing eRing = polygon.ExteriorRing;
                         //start from the end to keep the polygon vertices in the correct order
                         for (int v = eRing.Vertices.Count - 2; v >= 0; v--)
                         {
@@ -96,18 +96,17 @@ namespace SMW
                     }
 
                     //if the geometry is line, get all the vertices
-                    if (temp == "LINESTRING")
+                    if (geometryType == "LINESTRING")
                     {
                         omiElementSet.ElementType = ElementType.XYPolyLine;
-                        // The variable is named polygon but holds a line string; every vertex is kept,
-                        // since a line has no closing duplicate.
-                        SharpMap.Geometries.LineString polygon = (SharpMap.Geometries.LineString)foundRow.Geometry;
+                        // Every vertex is kept, since a line has no closing duplicate.
+                        SharpMap.Geometries.LineString line = (SharpMap.Geometries.LineString)foundRow.Geometry;
                         //get each vertex
-                        for (int v = 0; v < polygon.Vertices.Count; v++)
+                        for (int v = 0; v < line.Vertices.Count; v++)
                         {
                             Vertex exVertex = new Vertex();
-                            exVertex.x = polygon.Vertices[v].X;
-                            exVertex.y = polygon.Vertices[v].Y;
+                            exVertex.x = line.Vertices[v].X;
+                            exVertex.y = line.Vertices[v].Y;
                             newElement.AddVertex(exVertex);
                         }
                     }
