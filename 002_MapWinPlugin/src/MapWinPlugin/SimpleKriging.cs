@@ -100,7 +100,7 @@ namespace MapWinPlugin
 
         #endregion
 
-        #region M´etodos
+        #region Métodos
 
         /// <remarks>Método para calcular la distancias</remarks>
         /// <returns>Distancia(por medio de la raiz cuadrada de dos puntos distancia de pitagoras) entre dos puntos</returns>
