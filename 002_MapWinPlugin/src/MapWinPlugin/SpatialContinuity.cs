@@ -46,13 +46,16 @@ namespace MapWinPlugin
             Calculate();
         }
 
+        /// <summary>
+        /// The lags of spatial without their values: the subclass calculates them once its own
+        /// settings are in place.
+        /// </summary>
         protected SpatialContinuity(SpatialContinuity spatial)
         {
             data = spatial.data;
             numberOfLags = spatial.numberOfLags;
             lagSize = spatial.lagSize;
             LagValue = new Lag { tolerance = spatial.LagValue.tolerance };
-            Calculate();
         }
 
         public Lag LagValue { get; private set; }
